@@ -54,6 +54,18 @@ namespace Welririx.Core.License.Audit
 			}
 		}
 
+		protected override Result SetDefaultValues()
+		{
+			Result result = base.SetDefaultValues();
+
+			if(result.IsSuccess)
+			{
+				this.CompList.Add(_USER_MONIKER, _USER_BUSINESS_OBJECT_NAME);
+			}
+
+			return result;
+		}
+
 		public override Result PerformSearch()
 		{
 			return base.PerformSearch();

@@ -1,0 +1,8 @@
+namespace Welririx.Core.Data
+{
+	public enum ComparisonOperator
+	{
+		Like,
+		NotEqual
+	}
+}

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Welririx.Core.Data
+{
+	public class DBOperativeCollection : List<IDOperativeByCommonID>
+	{
+	}
+}
