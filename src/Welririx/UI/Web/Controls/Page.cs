@@ -68,7 +68,7 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Redirects to an applet that an event made current.
+		/// Redirects to an applet that an event made current, else saves this one's state.
 		/// </summary>
 		protected override void OnPreRender(EventArgs e)
 		{
