@@ -73,7 +73,6 @@ namespace Welririx.Core.License.Audit
 
 		public Result OnLicenseLookup()
 		{
-			Result result = Result.Success;
 			// Matched by ID substring, so any control whose ID contains "searchByLicense" can
 			// answer.
 			object licenseFilter = this.GetControlValueContaining(_SEARCHBYLICENSE_ID);
@@ -92,14 +91,12 @@ namespace Welririx.Core.License.Audit
 						licenseFilterValue += "%";
 					}
 
-					result = this.CallChildApplet(_LOOKUPLICENSE_APPLET_NAME, new EventDelegate(OnLicenseLookupReturn), licenseFilterValue);
-					return result;
+					return this.CallChildApplet(_LOOKUPLICENSE_APPLET_NAME, new EventDelegate(OnLicenseLookupReturn), licenseFilterValue);
 				}
 			}
 
 			// With no typed value the lookup opens with no initial filter.
-			result = this.CallChildApplet(_LOOKUPLICENSE_APPLET_NAME, new EventDelegate(OnLicenseLookupReturn));
-			return result;
+			return this.CallChildApplet(_LOOKUPLICENSE_APPLET_NAME, new EventDelegate(OnLicenseLookupReturn));
 		}
 
 		public Result OnLicenseLookupReturn(params object[] args)

@@ -26,18 +26,14 @@ namespace Welririx.Core.License.Audit
 
 		public override Result InitView()
 		{
-			Result result = Result.Success;
-			result = this.SetViewPage(this.PagePath + _ASSOCIATED_PAGE);
-			return result;
+			return this.SetViewPage(this.PagePath + _ASSOCIATED_PAGE);
 		}
 
 		public Result InitView(string auditUserKey)
 		{
-			Result result = Result.Success;
 			// Convert.ToInt32 throws on text that is not a number and gives 0 for null.
 			_auditUserKey = Convert.ToInt32(auditUserKey);
-			result = this.SetViewPage(this.PagePath + _ASSOCIATED_PAGE);
-			return result;
+			return this.SetViewPage(this.PagePath + _ASSOCIATED_PAGE);
 		}
 
 		protected override Result InitialLoad()
