@@ -107,14 +107,14 @@ namespace Welririx.Core.License.Audit
 			{
 				// Assumes args[0] is a GridState with a selected key; any other type throws here.
 				string key = ((args[0] as GridState).SelectedKey).ToString();
-				int lKey = 0;
+				int licenseKey = 0;
 				
-				// If the key does not parse, lKey stays 0 and LoadByKey runs with key 0.
-				Int32.TryParse(key, out lKey);
+				// If the key does not parse, licenseKey stays 0 and LoadByKey runs with key 0.
+				Int32.TryParse(key, out licenseKey);
 				
 				IPurchasedLicense License = this.NewComponent(_LICENSE_MONIKER) as IPurchasedLicense;
 
-				License.LicenseKey = lKey;
+				License.LicenseKey = licenseKey;
 
 				result = License.LoadByKey();
 
