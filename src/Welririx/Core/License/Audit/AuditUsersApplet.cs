@@ -112,17 +112,17 @@ namespace Welririx.Core.License.Audit
 				// If the key does not parse, licenseKey stays 0 and LoadByKey runs with key 0.
 				Int32.TryParse(key, out licenseKey);
 				
-				IPurchasedLicense License = this.NewComponent(_LICENSE_MONIKER) as IPurchasedLicense;
+				IPurchasedLicense license = this.NewComponent(_LICENSE_MONIKER) as IPurchasedLicense;
 
-				License.LicenseKey = licenseKey;
+				license.LicenseKey = licenseKey;
 
-				result = License.LoadByKey();
+				result = license.LoadByKey();
 
 				if (result.IsSuccess)
 				{
 					// The name is written to the search box only after the load succeeds; on
 					// failure the box keeps its text and the failed result is returned.
-					result = this.SetControlValueContaining(_SEARCHBYLICENSE_ID, License.LicenseName);
+					result = this.SetControlValueContaining(_SEARCHBYLICENSE_ID, license.LicenseName);
 				}
 			}
 			

@@ -40,25 +40,25 @@ namespace Welririx.Core.License.Audit
 		{
 			Result result = Result.Success;
 
-			IDetailCollection Details = this.CompList.GetByID(_DETAILS_BUSINESS_OBJECT_NAME) as IDetailCollection;
+			IDetailCollection details = this.CompList.GetByID(_DETAILS_BUSINESS_OBJECT_NAME) as IDetailCollection;
 			// The user key must be set before Load so the collection holds only this user's rows.
-			Details.AuditUser = _auditUserKey;
-			Details.Load();
+			details.AuditUser = _auditUserKey;
+			details.Load();
 
-			Grid DetailsListGrid = this.FindControl(_DETAILS_LIST_GRID_ID) as Grid;
+			Grid detailsListGrid = this.FindControl(_DETAILS_LIST_GRID_ID) as Grid;
 
 			// Refresh runs after Load so the grid shows the rows just loaded.
-			DetailsListGrid.State.Refresh(true);
+			detailsListGrid.State.Refresh(true);
 
-			IUser User = this.CompList.GetByID(_USER_BUSINESS_OBJECT_NAME) as IUser;
-			User.AuditUserKey = _auditUserKey;
-			result = User.LoadByKey();
+			IUser user = this.CompList.GetByID(_USER_BUSINESS_OBJECT_NAME) as IUser;
+			user.AuditUserKey = _auditUserKey;
+			result = user.LoadByKey();
 			
             // The title gets the user name whenever the load did not end with no data found, even
             // if it failed in some other way.
             if (!result.IsNoDataFound)
 			{
-				DetailsListGrid.Title = User.UserName + " " + DetailsListGrid.Title;
+				detailsListGrid.Title = user.UserName + " " + detailsListGrid.Title;
 			}
 
 			return base.InitialLoad();

@@ -41,12 +41,12 @@ namespace Welririx.Core.License.Audit
 		/// </summary>
 		public Result InitView(string searchLicenseValue)
 		{
-			IPurchasedLicense License = this.NewComponent(_LICENSE_MONIKER) as IPurchasedLicense;
+			IPurchasedLicense license = this.NewComponent(_LICENSE_MONIKER) as IPurchasedLicense;
 			
-			if (License != null)
+			if (license != null)
 			{
-				License.LicenseName = searchLicenseValue;
-				this.CompList.Add(License, _LICENSE_BUSINESS_OBJECT_NAME);
+				license.LicenseName = searchLicenseValue;
+				this.CompList.Add(license, _LICENSE_BUSINESS_OBJECT_NAME);
 			}
 
 			return base.InitView(true, true, this.PagePath + _ASSOCIATED_PAGE);
@@ -116,16 +116,16 @@ namespace Welririx.Core.License.Audit
 			if (!_IsNoInitialSearchValue)
 			{
 				wheres = new DBOperativeCollection();
-				IPurchasedLicense License = this.CompList.GetByID(_LICENSE_BUSINESS_OBJECT_NAME) as IPurchasedLicense;
-				if (License != null && !string.IsNullOrEmpty(License.LicenseName))
+				IPurchasedLicense license = this.CompList.GetByID(_LICENSE_BUSINESS_OBJECT_NAME) as IPurchasedLicense;
+				if (license != null && !string.IsNullOrEmpty(license.LicenseName))
 				{
 					wheres.Add(new IDOperativeByCommonID(_SEARCHBY_LICENSE_PRODUCTFAMILY,
 					                                     _SEARCHBY_LICENSENAME,
 					                                     ComparisonOperator.Like,
-					                                     License.LicenseName));
+					                                     license.LicenseName));
 
 					// The box shows the filter without "%", so "Off%" is shown as "Off".
-					result += this.SetControlValue(_LICENSE_EDITBOX_ID, License.LicenseName.Replace("%", ""));
+					result += this.SetControlValue(_LICENSE_EDITBOX_ID, license.LicenseName.Replace("%", ""));
 				}
 			}
 
