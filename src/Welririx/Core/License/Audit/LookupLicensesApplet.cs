@@ -29,7 +29,7 @@ namespace Welririx.Core.License.Audit
 		/// False until the public PerformSearch runs; while false, the protected overload searches
 		/// on the initial name from InitView instead of the edit box.
 		/// </summary>
-		private bool _IsNoInitialSearchValue;
+		private bool _isNoInitialSearchValue;
 
 		public override Result InitView()
 		{
@@ -73,7 +73,7 @@ namespace Welririx.Core.License.Audit
 		{
 			// Set first so the overload below keeps these conditions and skips the initial-value
 			// path.
-			_IsNoInitialSearchValue = true;
+			_isNoInitialSearchValue = true;
 
 			DBOperativeCollection wheres = new DBOperativeCollection();
 
@@ -113,7 +113,7 @@ namespace Welririx.Core.License.Audit
 
 			// Only searches that do not come through the public PerformSearch land here, such as
 			// the initial search, and any conditions passed in are replaced.
-			if (!_IsNoInitialSearchValue)
+			if (!_isNoInitialSearchValue)
 			{
 				wheres = new DBOperativeCollection();
 				IPurchasedLicense license = this.CompList.GetByID(_LICENSE_BUSINESS_OBJECT_NAME) as IPurchasedLicense;
