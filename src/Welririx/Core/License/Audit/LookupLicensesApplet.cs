@@ -17,7 +17,7 @@ namespace Welririx.Core.License.Audit
 	/// </summary>
 	public class LookupLicensesApplet : SearchApplet
 	{
-		private const String _ASSOCIATED_PAGE = "/LookupLicenses.ascx";
+		private const string _ASSOCIATED_PAGE = "/LookupLicenses.ascx";
 		private const string _LICENSE_MONIKER = "Welririx.Core.License.PurchasedLicense";
 		private const string _LICENSE_BUSINESS_OBJECT_NAME = "PurchasedLicense";
 		private const string _SEARCHBY_LICENSE_PRODUCTFAMILY = "Core.License";
