@@ -106,7 +106,7 @@ namespace Welririx.Core.License.Audit
 			if (args.Length > 0)
 			{
 				// Assumes args[0] is a GridState with a selected key; any other type throws here.
-				string key = ((args[0] as GridState).SelectedKey).ToString();
+				string key = (args[0] as GridState).SelectedKey.ToString();
 				int licenseKey = 0;
 				
 				// If the key does not parse, licenseKey stays 0 and LoadByKey runs with key 0.
