@@ -12,9 +12,9 @@ namespace LicenseAudit.Tests
 		{
 			Site site = new Site().Post("view$searchByLicense", "Office", "view$licenseLookupButton", "...");
 			Assert.Equal("Office", site.Box("view$searchLicenseEditBox"));
-			Assert.Equal(new[] { "Office Pro", "Office Basic" }, site.Column("view_UsersList", 1));
+			Assert.Equal(new[] { "Office Pro", "Office Basic" }, site.Column("view_LicensesList", 1));
 
-			site.Select("view$UsersList", 1);
+			site.Select("view$LicensesList", 1);
 			Assert.Equal("Office Basic", site.Box("view$searchByLicense"));
 		}
 
@@ -22,10 +22,10 @@ namespace LicenseAudit.Tests
 		public void EmptyBoxListsEveryNonClientLicenceAndSearchFiltersOnTheLookupBox()
 		{
 			Site site = new Site().Post("view$licenseLookupButton", "...");
-			Assert.Equal(new[] { "Office Pro", "Office Basic", "Visio" }, site.Column("view_UsersList", 1));
+			Assert.Equal(new[] { "Office Pro", "Office Basic", "Visio" }, site.Column("view_LicensesList", 1));
 
 			site.Post("view$searchLicenseEditBox", "Off", "view$searchButton", "Search");
-			Assert.Equal(new[] { "Office Pro", "Office Basic" }, site.Column("view_UsersList", 1));
+			Assert.Equal(new[] { "Office Pro", "Office Basic" }, site.Column("view_LicensesList", 1));
 		}
 	}
 }

@@ -4,10 +4,10 @@
 		<wx:EditBox ID="searchLicenseEditBox" runat="server" />
 		<asp:Button ID="searchButton" runat="server" Text="Search" CommandName="PerformSearch" />
 	</wx:GroupBox>
-	<wx:Grid ID="UsersList" runat="server" AutoGenerateColumns="false" AutoGenerateSelectButton="true" DataKeyNames="LicenseKey" BusinessObject="PurchasedLicense">
+	<wx:Grid ID="LicensesList" runat="server" AutoGenerateColumns="false" AutoGenerateSelectButton="true" DataKeyNames="LicenseKey" BusinessObject="PurchasedLicense">
 		<Columns>
-			<wx:GridColumn ID="userKey" DataField="LicenseKey" HeaderText="Key" />
-			<wx:GridColumn ID="userNameGridColumn" DataField="LicenseName" HeaderText="Licence" />
+			<wx:GridColumn ID="licenseKey" DataField="LicenseKey" HeaderText="Key" />
+			<wx:GridColumn ID="licenseNameGridColumn" DataField="LicenseName" HeaderText="Licence" />
 		</Columns>
 	</wx:Grid>
 </wx:SearchGridLayout>

@@ -25,9 +25,9 @@ namespace LicenseAudit
         /// the initial filter.
         /// </summary>
         protected Welririx.UI.Web.Controls.EditBox searchLicenseEditBox;
-        protected Welririx.UI.Web.Controls.Grid UsersList;
-        protected Welririx.UI.Web.Controls.GridColumn userKey;
-        protected Welririx.UI.Web.Controls.GridColumn userNameGridColumn;
+        protected Welririx.UI.Web.Controls.Grid LicensesList;
+        protected Welririx.UI.Web.Controls.GridColumn licenseKey;
+        protected Welririx.UI.Web.Controls.GridColumn licenseNameGridColumn;
 
         protected void Page_Load(object sender, EventArgs e)
         {
