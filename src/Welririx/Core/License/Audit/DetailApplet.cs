@@ -42,7 +42,7 @@ namespace Welririx.Core.License.Audit
 
 			IDetailCollection details = this.CompList.GetByID(_DETAILS_BUSINESS_OBJECT_NAME) as IDetailCollection;
 			// The user key must be set before Load so the collection holds only this user's rows.
-			details.AuditUser = _auditUserKey;
+			details.AuditUserKey = _auditUserKey;
 			details.Load();
 
 			Grid detailsListGrid = this.FindControl(_DETAILS_LIST_GRID_ID) as Grid;

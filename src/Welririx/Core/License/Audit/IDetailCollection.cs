@@ -2,7 +2,7 @@ namespace Welririx.Core.License.Audit
 {
 	public interface IDetailCollection
 	{
-		int AuditUser { get; set; }
+		int AuditUserKey { get; set; }
 
 		Result Load();
 	}
