@@ -38,8 +38,6 @@ namespace Welririx.Core.License.Audit
 
 		protected override Result InitialLoad()
 		{
-			Result result = Result.Success;
-
 			IDetailCollection details = this.CompList.GetByID(_DETAILS_BUSINESS_OBJECT_NAME) as IDetailCollection;
 			// The user key must be set before Load so the collection holds only this user's rows.
 			details.AuditUserKey = _auditUserKey;
@@ -52,7 +50,7 @@ namespace Welririx.Core.License.Audit
 
 			IUser user = this.CompList.GetByID(_USER_BUSINESS_OBJECT_NAME) as IUser;
 			user.AuditUserKey = _auditUserKey;
-			result = user.LoadByKey();
+			Result result = user.LoadByKey();
 			
             // The title gets the user name whenever the load did not end with no data found, even
             // if it failed in some other way.
