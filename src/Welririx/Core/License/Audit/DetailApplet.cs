@@ -18,7 +18,7 @@ namespace Welririx.Core.License.Audit
 		private const string _AUDIT_USER_KEY_SESSION_KEY = "AuditUserKey";
 		private const string _DETAILS_MONIKER = "Welririx.Core.License.Audit.DetailCollection";
 		private const string _DETAILS_BUSINESS_OBJECT_NAME = "Details";
-                private const string _USER_MONIKER = "Welririx.Core.License.Audit.User";
+		private const string _USER_MONIKER = "Welririx.Core.License.Audit.User";
 		private const string _USER_BUSINESS_OBJECT_NAME = "User";
 		private const string _DETAILS_LIST_GRID_ID = "DetailsListGrid";
 
@@ -52,9 +52,9 @@ namespace Welririx.Core.License.Audit
 			user.AuditUserKey = _auditUserKey;
 			Result result = user.LoadByKey();
 			
-            // The title gets the user name whenever the load did not end with no data found, even
-            // if it failed in some other way.
-            if (!result.IsNoDataFound)
+			// The title gets the user name whenever the load did not end with no data found, even
+			// if it failed in some other way.
+			if (!result.IsNoDataFound)
 			{
 				detailsListGrid.Title = user.UserName + " " + detailsListGrid.Title;
 			}
@@ -85,8 +85,8 @@ namespace Welririx.Core.License.Audit
 
 		protected override Result RetrieveStateSettings()
 		{
-			 // The cast throws if the value was never saved or was cleared.
-			 _auditUserKey = (int)this.GetStateValue(_AUDIT_USER_KEY_SESSION_KEY);
+			// The cast throws if the value was never saved or was cleared.
+			_auditUserKey = (int)this.GetStateValue(_AUDIT_USER_KEY_SESSION_KEY);
 			return base.RetrieveStateSettings();
 		}
 
