@@ -105,12 +105,11 @@ namespace Welririx.Core.License.Audit
 
 			if (args.Length > 0)
 			{
-				// Assumes args[0] is a GridState with a selected key; any other type throws here.
-				string key = (args[0] as GridState).SelectedKey.ToString();
 				int licenseKey = 0;
 				
+				// Assumes args[0] is a GridState with a selected key; any other type throws here.
 				// If the key does not parse, licenseKey stays 0 and LoadByKey runs with key 0.
-				Int32.TryParse(key, out licenseKey);
+				Int32.TryParse((args[0] as GridState).SelectedKey.ToString(), out licenseKey);
 				
 				IPurchasedLicense license = this.NewComponent(_LICENSE_MONIKER) as IPurchasedLicense;
 
